@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine, which is not part of this project: only the members that src/
-// uses, and what a renderer would show printed as a line with the simulated time.
+// uses, the frame loop that they rely on in simulated time, and what a renderer would show printed
+// as a line with that time.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -15,7 +16,19 @@ namespace UnityEngine
         {
             var component = new T { gameObject = this };
             components.Add(component);
+            component.Call("Awake");
             return component;
+        }
+
+        // One frame: Start where it has not run yet, then the coroutines, then OnGUI.
+        public void RunFrame(float deltaTime)
+        {
+            var behaviours = components.OfType<MonoBehaviour>().ToArray();
+            Time.deltaTime = deltaTime;
+            foreach (var behaviour in behaviours) behaviour.StartOnce();
+            foreach (var behaviour in behaviours) behaviour.StepCoroutines();
+            foreach (var behaviour in behaviours) behaviour.Call("OnGUI");
+            Time.time += deltaTime;
         }
     }
 
@@ -24,17 +37,33 @@ namespace UnityEngine
         public GameObject gameObject;
 
         public Component GetComponent(Type type) => gameObject.components.FirstOrDefault(type.IsInstanceOfType);
+
+        // The engine finds Awake, Start and OnGUI by name.
+        internal object Call(string name) => GetType().GetMethod(name)?.Invoke(this, null);
     }
 
     public class MonoBehaviour : Component
     {
         readonly List<Coroutine> coroutines = new List<Coroutine>();
+        bool started;
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             var coroutine = new Coroutine(routine);
             coroutines.Add(coroutine);
             return coroutine;
+        }
+
+        internal void StartOnce()
+        {
+            if (started) return;
+            started = true;
+            if (Call("Start") is IEnumerator routine) StartCoroutine(routine);
+        }
+
+        internal void StepCoroutines()
+        {
+            foreach (var coroutine in coroutines.ToArray()) coroutine.Step();
         }
     }
 
@@ -47,6 +76,15 @@ namespace UnityEngine
         internal Coroutine(IEnumerator routine)
         {
             this.routine = routine;
+            done = !routine.MoveNext();
+        }
+
+        // Resumes after null on the next frame, after WaitForSeconds once its time has come, and
+        // after a nested coroutine once that has ended.
+        internal void Step()
+        {
+            if (done || routine.Current is WaitForSeconds wait && Time.time < wait.until
+                || routine.Current is Coroutine nested && !nested.done) return;
             done = !routine.MoveNext();
         }
     }
