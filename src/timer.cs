@@ -14,11 +14,11 @@ public class timer : MonoBehaviour
         // 480 one-second ticks gives an eight-minute limit; the inspector value can override this
         // default.
         this.allowedTime = (int) 480;
-        this.currentTime = this.allowedTime;
     }
 
     public virtual void Awake()
     {
+        this.currentTime = this.allowedTime;
         StartCoroutine(this.TimerTick());
     }
 

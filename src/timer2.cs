@@ -13,11 +13,11 @@ public class timer2 : MonoBehaviour
     public timer2()
     {
         this.allowedTime = (int) 480;
-        this.currentTime = this.allowedTime;
     }
 
     public virtual void Awake()
     {
+        this.currentTime = this.allowedTime;
         // Requires a GUIText on the same object; the first text update runs before any tick so the
         // full time shows at once.
         this.textfield = ((GUIText) this.GetComponent(typeof(GUIText)));

@@ -38,6 +38,18 @@ public class JobTests
         Assert.Equal("sp_lose_timeout", Application.loadedLevelName);
     }
 
+    // The inspector sets allowedTime after the constructor and before Awake.
+    class InspectorTimer : timer { public InspectorTimer() { allowedTime = 2; } }
+    class InspectorTimer2 : timer2 { public InspectorTimer2() { allowedTime = 2; } }
+
+    [Fact]
+    public void TimerCountsDownFromTheInspectorTime()
+    {
+        player.AddComponent<InspectorTimer>();
+        Run(2 + Step);
+        Assert.Equal("sp_lose_timeout", Application.loadedLevelName);
+    }
+
     [Fact]
     public void OnScreenTimerShowsEachSecondLeft()
     {
@@ -49,6 +61,16 @@ public class JobTests
             Run(second + Step);
             Assert.Equal((480 - second).ToString(), text.text);
         }
+        Assert.Equal("sp_lose_timeout", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void OnScreenTimerCountsDownFromTheInspectorTime()
+    {
+        var text = player.AddComponent<GUIText>();
+        player.AddComponent<InspectorTimer2>();
+        Assert.Equal("2", text.text);
+        Run(2 + Step);
         Assert.Equal("sp_lose_timeout", Application.loadedLevelName);
     }
 }
