@@ -19,15 +19,15 @@ public class textfade : MonoBehaviour
     public virtual IEnumerator Start()
     {
         this.color = Color.white;
-        yield return StartCoroutine(this.FadeOutAfterTime((float) 10));
+        yield return StartCoroutine(this.FadeOutAfterTime(10));
     }
 
     public virtual void OnGUI()
     {
         // GUI.color is set every OnGUI pass so both labels share the current alpha.
         GUI.color = this.color;
-        GUI.Label(new Rect((float) 100, (float) 100, (float) 700, (float) 50), "Collect the 8 pages...");
-        GUI.Label(new Rect((float) 100, (float) 120, (float) 700, (float) 50), "R Mouse to turn on flashlight.");
+        GUI.Label(new Rect(100, 100, 700, 50), "Collect the 8 pages...");
+        GUI.Label(new Rect(100, 120, 700, 50), "R Mouse to turn on flashlight.");
     }
 
     public virtual IEnumerator FadeOutAfterTime(float time)
@@ -38,11 +38,11 @@ public class textfade : MonoBehaviour
 
     public virtual IEnumerator Fade()
     {
-        while (((float) this.color.a) > 0)
+        while (this.color.a > 0)
         {
             // Alpha drops by elapsed time, so the fade from 1 to 0 takes about one second
             // regardless of frame rate.
-            this.color.a = ((float) this.color.a - Time.deltaTime);
+            this.color.a = this.color.a - Time.deltaTime;
             yield return null;
         }
     }

@@ -13,7 +13,7 @@ public class timer : MonoBehaviour
     {
         // 480 one-second ticks gives an eight-minute limit; the inspector value can override this
         // default.
-        this.allowedTime = (int) 480;
+        this.allowedTime = 480;
     }
 
     public virtual void Awake()
@@ -26,7 +26,7 @@ public class timer : MonoBehaviour
     {
         while (this.currentTime > 0)
         {
-            yield return new WaitForSeconds((float) 1);
+            yield return new WaitForSeconds(1);
             --this.currentTime;
         }
         // Reached only once currentTime hits zero; a non-positive start loads the losing scene

@@ -12,7 +12,7 @@ public class timer2 : MonoBehaviour
 
     public timer2()
     {
-        this.allowedTime = (int) 480;
+        this.allowedTime = 480;
     }
 
     public virtual void Awake()
@@ -20,7 +20,7 @@ public class timer2 : MonoBehaviour
         this.currentTime = this.allowedTime;
         // Requires a GUIText on the same object; the first text update runs before any tick so the
         // full time shows at once.
-        this.textfield = ((GUIText) this.GetComponent(typeof(GUIText)));
+        this.textfield = (GUIText) this.GetComponent(typeof(GUIText));
         this.UpdateTimerText();
         StartCoroutine(this.TimerTick());
     }
@@ -34,7 +34,7 @@ public class timer2 : MonoBehaviour
     {
         while (this.currentTime > 0)
         {
-            yield return new WaitForSeconds((float) 1);
+            yield return new WaitForSeconds(1);
             --this.currentTime;
             // Text is refreshed after each decrement, so zero is displayed just before the scene
             // loads.
